@@ -57,8 +57,8 @@ namespace libsmg.ast
 
         public bool usesIncompleteBlck()
         {
-            uint dataBlckSize = (uint)(dataSize - Length);
-            if((dataBlckSize % blckSize) > 0)
+            uint fullBlckSize = (uint)(ASTBlckHeader.Length + blckSize * channelAmount);
+            if((dataSize % fullBlckSize) > 0)
             {
                 return true;
             }
@@ -68,15 +68,15 @@ namespace libsmg.ast
 
         public int estimateBlckCount()
         {
-            uint dataBlckSize = (uint)(dataSize - Length);
+            uint fullBlckSize = (uint)(ASTBlckHeader.Length + blckSize * channelAmount);
             int mod = 0;
 
-            if((dataBlckSize % blckSize) > 0)
+            if((dataSize % fullBlckSize) > 0)
             {
                 mod = 1;
             }
 
-            int a = (int)(dataBlckSize / blckSize) + mod;
+            int a = (int)(dataSize / fullBlckSize) + mod;
             return a;
         }
 
