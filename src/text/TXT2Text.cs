@@ -1,3 +1,4 @@
+using System;
 using libsmg.util;
 
 namespace libsmg.text
@@ -25,13 +26,39 @@ namespace libsmg.text
                 if(i == TXT2Modifier.LEADING_USHORT)
                 {
                     TXT2Modifier tmp = new TXT2Modifier(br);
+                    addTextModifier(tmp, true);
+                }
+                else
+                {
+                    Array.Resize(ref textdata, textdata.Length + 1);
+                    textdata[textdata.Length - 1] = i;
                 }
             }
         }
 
         private void addTextModifier(TXT2Modifier t, bool usePosition)
         {
-            
+            Array.Resize(ref modifiers, modifiers.Length + 1);
+            modifiers[modifiers.Length - 1] = t;
+
+            if(usePosition)
+            {
+                Array.Resize(ref modifierPositions, modifierPositions.Length + 1);
+                modifierPositions[modifierPositions.Length - 1] = (uint)textdata.Length;
+            }
+        }
+
+        public string getText()
+        {
+            char[] c = new char[textdata.Length];
+            int i = 0;
+
+            for(i = 0; i < textdata.Length; i++)
+            {
+                c[i] = (char)textdata[i];
+            }
+
+            return new string(c);
         }
     }
 
