@@ -30,7 +30,7 @@ namespace libsmg.ast
             {
                 channels[i] = new ArrayList();
 
-                for(j = 0; j < (uint)(s / 2); j++)
+                for(j = 0; j < s / 2; j++)
                 {
                     channels[i].Add(new PCM16Block(br.ReadBytes(2)));
                     

@@ -10,7 +10,7 @@ namespace libsmg.util
             uint uint2 = (u >> 8) & 0xFF;
             uint uint3 = u & 0xFF;
 
-            return (uint)(uint0 | (uint1 << 8) | (uint2 << 16) | (uint3 << 24));
+            return uint0 | (uint1 << 8) | (uint2 << 16) | (uint3 << 24);
             
         }
 
@@ -21,7 +21,7 @@ namespace libsmg.util
             int int2 = (a >> 8) & 0xFF;
             int int3 = a & 0xFF;
 
-            return (int)(int0 | (int1 << 8) | (int2 << 16) | (int3 << 24));
+            return int0 | (int1 << 8) | (int2 << 16) | (int3 << 24);
         }
 
         public static ushort SwapEndiannessUInt16(ushort u)
