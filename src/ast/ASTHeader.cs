@@ -76,8 +76,7 @@ namespace libsmg.ast
                 mod = 1;
             }
 
-            int a = (int)(dataSize / fullBlckSize) + mod;
-            return a;
+            return (int)(dataSize / fullBlckSize) + mod;
         }
 
         public void writeStream(EBinaryWriter bw)

@@ -25,8 +25,7 @@ namespace libsmg.text
             {
                 if(i == TXT2Modifier.LEADING_USHORT)
                 {
-                    TXT2Modifier tmp = new TXT2Modifier(br);
-                    addTextModifier(tmp, true);
+                    addTextModifier(new TXT2Modifier(br), true);
                 }
                 else
                 {
